@@ -2829,8 +2829,6 @@ public class fileIO
                                 }
                                 catch (FormatException)
                                 {
-                                    File.Delete(temporaryStorageFileName_Disk);
-                                    File.Move(temporaryWorkingFileName_Disk, temporaryStorageFileName_Disk);
                                     return;
                                 }
                                 switch (relationship)

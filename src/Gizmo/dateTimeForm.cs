@@ -76,9 +76,9 @@ namespace Gizmo
             // The date picker already holds the chosen time, because the time picker copies its
             // full value into it.
             dateTime_id = startDateDateTimePicker.Value;
-            // Dispose is queued so it runs after this click handler returns. Disposing closes the
-            // modal dialog and lets ShowDialog return.
-            this.BeginInvoke(new Action(newDateTimeForm.Dispose), new object[] { });
+            // Close is queued so it runs after this click handler returns. Closing ends the modal
+            // dialog and lets ShowDialog return; under Mono a dispose instead leaves the owner disabled.
+            this.BeginInvoke(new Action(newDateTimeForm.Close), new object[] { });
         }
 
         private void cancelBtn_Click(object sender, EventArgs e)
@@ -86,7 +86,7 @@ namespace Gizmo
             // Callers compare against this fixed date to detect a cancel. Escape reaches here too,
             // through CancelButton.
             dateTime_id = new DateTime(1899, 12, 30, 0, 0, 0);
-            this.BeginInvoke(new Action(newDateTimeForm.Dispose), new object[] { });
+            this.BeginInvoke(new Action(newDateTimeForm.Close), new object[] { });
         }
 
         private void okBtn_MouseEnter(object sender, EventArgs e)

@@ -794,6 +794,15 @@ namespace Gizmo {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Columns.
+        /// </summary>
+        internal static string str_Columns {
+            get {
+                return ResourceManager.GetString("str_Columns", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Combine Columns.
         /// </summary>
         internal static string str_CombineColumns {
@@ -2421,6 +2430,15 @@ namespace Gizmo {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Header Lines.
+        /// </summary>
+        internal static string str_HeaderLines {
+            get {
+                return ResourceManager.GetString("str_HeaderLines", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Help.
         /// </summary>
         internal static string str_Help {
@@ -3392,6 +3410,15 @@ namespace Gizmo {
         internal static string str_na {
             get {
                 return ResourceManager.GetString("str_na", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Name.
+        /// </summary>
+        internal static string str_Name {
+            get {
+                return ResourceManager.GetString("str_Name", resourceCulture);
             }
         }
         
@@ -4397,6 +4424,15 @@ namespace Gizmo {
         internal static string str_Redundant {
             get {
                 return ResourceManager.GetString("str_Redundant", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Rename.
+        /// </summary>
+        internal static string str_Rename {
+            get {
+                return ResourceManager.GetString("str_Rename", resourceCulture);
             }
         }
         

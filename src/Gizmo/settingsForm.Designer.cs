@@ -255,7 +255,6 @@ namespace Gizmo
             this.exportSettingsBtn.TabIndex = 28;
             this.exportSettingsBtn.Text = "Export";
             this.exportSettingsBtn.UseVisualStyleBackColor = true;
-            this.exportSettingsBtn.Visible = false;
             this.exportSettingsBtn.Click += new System.EventHandler(this.exportSettingsBtn_Click);
             this.exportSettingsBtn.MouseEnter += new System.EventHandler(this.exportSettingsBtn_MouseEnter);
             this.exportSettingsBtn.MouseLeave += new System.EventHandler(this.exportSettingsBtn_MouseLeave);
@@ -272,7 +271,6 @@ namespace Gizmo
             this.importSettingsBtn.TabIndex = 29;
             this.importSettingsBtn.Text = "Import";
             this.importSettingsBtn.UseVisualStyleBackColor = true;
-            this.importSettingsBtn.Visible = false;
             this.importSettingsBtn.Click += new System.EventHandler(this.importSettingsBtn_Click);
             this.importSettingsBtn.MouseEnter += new System.EventHandler(this.importSettingsBtn_MouseEnter);
             this.importSettingsBtn.MouseLeave += new System.EventHandler(this.importSettingsBtn_MouseLeave);

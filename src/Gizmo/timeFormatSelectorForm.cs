@@ -26,7 +26,7 @@ namespace Gizmo
         // static fields
         static private string dateFormat_id;
         /// <summary>
-        /// The OK and Cancel handlers dispose the form held here, which is the one most recently
+        /// The OK and Cancel handlers close the form held here, which is the one most recently
         /// created by showForm.
         /// </summary>
         static private timeFormatSelectorForm newTimeFormatSelectorForm;
@@ -235,7 +235,7 @@ namespace Gizmo
 
             newTimeFormatSelectorForm.ShowDialog();
 
-            // ShowDialog returns once the form is disposed. The static field then holds the
+            // ShowDialog returns once the form is closed. The static field then holds the
             // assembled format after OK, or null after Cancel.
             return dateFormat_id;
         }
@@ -412,7 +412,7 @@ namespace Gizmo
             this.saveSettings();
 
             // close this window
-            this.BeginInvoke(new Action(newTimeFormatSelectorForm.Dispose));
+            this.BeginInvoke(new Action(newTimeFormatSelectorForm.Close));
 
         }
 
@@ -429,7 +429,7 @@ namespace Gizmo
             this.saveSettings();
 
             // close this window
-            this.BeginInvoke(new Action(newTimeFormatSelectorForm.Dispose));
+            this.BeginInvoke(new Action(newTimeFormatSelectorForm.Close));
         }
 
         /// <summary>
