@@ -28,7 +28,7 @@ namespace Gizmo.Tests
             Settings.Default.Reset();
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             Directory.Delete(folder, true);
         }
