@@ -4908,7 +4908,7 @@ namespace Gizmo {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to *.GZP Settings Files|*.GZP.
+        ///   Looks up a localized string similar to Settings Files.
         /// </summary>
         internal static string str_SettingsFile {
             get {

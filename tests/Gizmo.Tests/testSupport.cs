@@ -157,9 +157,9 @@ namespace Gizmo.Tests
     }
 
     /// <summary>
-    ///     Answers the modal windows that open while it runs: message boxes are noted and closed, the Job Start Date
-    ///     window gets startDate (null cancels), the Select Date Format window gets the two indexes (a date index of
-    ///     -2 cancels).
+    ///     Answers the modal windows that open while it runs: message boxes are noted and closed, file dialogs are
+    ///     noted and cancelled, the Job Start Date window gets startDate (null cancels), the Select Date Format window
+    ///     gets the two indexes (a date index of -2 cancels).
     /// </summary>
     public sealed class dialogWatcher : IDisposable
     {
@@ -206,6 +206,12 @@ namespace Gizmo.Tests
                         fieldOf<ComboBox>(form, "timeFormatComboBox").SelectedIndex = timeFormatIndex;
                     }
                     pressButton(form, dateFormatIndex >= 0 ? "okBtn" : "cancelBtn");
+                }
+                else if (form.GetType().Namespace == "System.Windows.Forms")
+                {
+                    // A file dialog: noted by its title and cancelled.
+                    messages.Add(form.Text);
+                    form.Close();
                 }
                 else
                 {

@@ -256,6 +256,23 @@ namespace Gizmo.Tests
         }
 
         [Fact]
+        public void preferencesImportAndExportButtonsOpenTheirDialogs()
+        {
+            withMainForm(main =>
+            {
+                using (dialogWatcher watcher = new dialogWatcher())
+                {
+                    settingsForm preferences = toolWindow<settingsForm>(main, "preferencesBtn", "settingsFormInstance");
+                    click(preferences, "exportSettingsBtn");
+                    click(preferences, "importSettingsBtn");
+
+                    Assert.Equal(new[] { languageResource.str_ExportSettings, languageResource.str_ImportSettings }, watcher.messages);
+                    Assert.True(main.Enabled);
+                }
+            });
+        }
+
+        [Fact]
         public void communicationWindowShowsTheParserReport()
         {
             string fileName = writeCsv();
