@@ -378,14 +378,14 @@ namespace Gizmo
             this.columnCountLbl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.columnCountLbl.AutoSize = true;
             this.columnCountLbl.BackColor = System.Drawing.Color.Transparent;
-            this.columnCountLbl.Location = new System.Drawing.Point(410, 366);
+            this.columnCountLbl.Location = new System.Drawing.Point(420, 366);
             this.columnCountLbl.Name = "columnCountLbl";
             this.columnCountLbl.Size = new System.Drawing.Size(35, 13);
             // 
             // columnCountEdit
             // 
             this.columnCountEdit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.columnCountEdit.Location = new System.Drawing.Point(410, 382);
+            this.columnCountEdit.Location = new System.Drawing.Point(420, 382);
             this.columnCountEdit.Name = "columnCountEdit";
             this.columnCountEdit.Size = new System.Drawing.Size(100, 20);
             this.columnCountEdit.TabIndex = 7;
@@ -398,9 +398,9 @@ namespace Gizmo
             // headerLayoutComboBox
             // 
             this.headerLayoutComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.headerLayoutComboBox.Location = new System.Drawing.Point(520, 382);
+            this.headerLayoutComboBox.Location = new System.Drawing.Point(530, 382);
             this.headerLayoutComboBox.Name = "headerLayoutComboBox";
-            this.headerLayoutComboBox.Size = new System.Drawing.Size(168, 20);
+            this.headerLayoutComboBox.Size = new System.Drawing.Size(158, 20);
             this.headerLayoutComboBox.TabIndex = 8;
             this.headerLayoutComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.headerLayoutComboBox.FormattingEnabled = true;
