@@ -869,62 +869,46 @@ namespace Gizmo
 
         private void unitConverterBtn_Click(object sender, EventArgs e)
         {
-            if (unitConverterFormInstance == null)
-            {
-                unitConverterFormInstance = new unitConverterForm(this);
-            }
-            unitConverterFormInstance.Show();
-            unitConverterFormInstance.Activate();
+            unitConverterFormInstance = showToolForm(unitConverterFormInstance, () => new unitConverterForm(this));
         }
 
         private void adjusterBtn_Click(object sender, EventArgs e)
         {
-            if (adjusterFormInstance == null)
-            {
-                adjusterFormInstance = new adjusterForm(this);
-            }
-            adjusterFormInstance.Show();
-            adjusterFormInstance.Activate();
+            adjusterFormInstance = showToolForm(adjusterFormInstance, () => new adjusterForm(this));
         }
 
         private void filterBtn_Click(object sender, EventArgs e)
         {
-            if (filterFormInstance == null)
-            {
-                filterFormInstance = new filterForm(this);
-            }
-            filterFormInstance.Show();
-            filterFormInstance.Activate();
+            filterFormInstance = showToolForm(filterFormInstance, () => new filterForm(this));
         }
 
         private void timeFormatConverterBtn_Click(object sender, EventArgs e)
         {
-            if (timeFormatConverterFormInstance == null)
-            {
-                timeFormatConverterFormInstance = new timeFormatConverterForm(this);
-            }
-            timeFormatConverterFormInstance.Show();
-            timeFormatConverterFormInstance.Activate();
+            timeFormatConverterFormInstance = showToolForm(timeFormatConverterFormInstance, () => new timeFormatConverterForm(this));
         }
 
         private void preferencesBtn_Click(object sender, EventArgs e)
         {
-            if (settingsFormInstance == null)
-            {
-                settingsFormInstance = new settingsForm(this);
-            }
-            settingsFormInstance.Show();
-            settingsFormInstance.Activate();
+            settingsFormInstance = showToolForm(settingsFormInstance, () => new settingsForm(this));
         }
 
         private void aboutBtn_Click(object sender, EventArgs e)
         {
-            if (aboutFormInstance == null)
+            aboutFormInstance = showToolForm(aboutFormInstance, () => new aboutForm(this));
+        }
+
+        /// <summary>
+        ///     A tool window opens once at a time: the open one comes to the front, else a new one is made.
+        /// </summary>
+        private T showToolForm<T>(T toolForm, Func<T> createToolForm) where T : Form
+        {
+            if (toolForm == null)
             {
-                aboutFormInstance = new aboutForm(this);
+                toolForm = createToolForm();
             }
-            aboutFormInstance.Show();
-            aboutFormInstance.Activate();
+            toolForm.Show();
+            toolForm.Activate();
+            return toolForm;
         }
 
         #endregion
