@@ -53,9 +53,16 @@ namespace Gizmo.Tests
                 selectColumns(main, 2);
                 click(converter, "convertBtn");
 
+                field<ListBox>(converter, "measurementListBox").SelectedIndex = 3;
+                call(converter, "measurementListBox_Click", converter, EventArgs.Empty);
+                field<ListBox>(converter, "inputUnitslistBox").SelectedIndex = 2;
+                field<ListBox>(converter, "outputUnitslistBox").SelectedIndex = 1;
+                selectColumns(main, 0);
+                click(converter, "convertBtn");
+
                 Assert.Equal(new[] { "Well: Test 1", "Operator: Example", "Time,Pressure,Temperature",
-                                     "(hr),(" + languageResource.str_kPa + "),(" + languageResource.str_Fahrenheit + ")",
-                                     "0.0,689.5,68.0", "1.0,758.4,69.8", "2.0,827.4,71.6", "3.0,896.3,73.4" }, savedCsv(main));
+                                     "(" + languageResource.str_Minutes + "),(" + languageResource.str_kPa + "),(" + languageResource.str_Fahrenheit + ")",
+                                     "0.0,689.5,68.0", "60.0,758.4,69.8", "120.0,827.4,71.6", "180.0,896.3,73.4" }, savedCsv(main));
             });
         }
 
