@@ -586,6 +586,20 @@ namespace Gizmo
 
 
         /// <summary>
+        ///     The job start date from the Job Start Date window; false when the user cancels it.
+        /// </summary>
+        #region askStartTime
+
+        private bool askStartTime(out DateTime startTime)
+        {
+            startTime = new dateTimeForm(this).showForm(DateTime.Now, this);
+            return startTime != cancelledDate;
+        }
+
+        #endregion
+
+
+        /// <summary>
         ///     Saves the open file by the type chosen in the save dialog: 1 CSV, 2 text, 3 rec, 4 MLT, 5 depth file.
         /// </summary>
         #region saveFile
@@ -607,8 +621,8 @@ namespace Gizmo
                     myFileIO.writeFileMLT(fileName);
                     break;
                 case 5:
-                    DateTime startTime = new dateTimeForm(this).showForm(DateTime.Now, this);
-                    if (startTime == cancelledDate)
+                    DateTime startTime;
+                    if (!askStartTime(out startTime))
                     {
                         return;
                     }
@@ -817,8 +831,8 @@ namespace Gizmo
             {
                 return;
             }
-            DateTime startTime = new dateTimeForm(this).showForm(DateTime.Now, this);
-            if (startTime == cancelledDate)
+            DateTime startTime;
+            if (!askStartTime(out startTime))
             {
                 return;
             }
@@ -848,8 +862,8 @@ namespace Gizmo
             {
                 return;
             }
-            DateTime startTime = new dateTimeForm(this).showForm(DateTime.Now, this);
-            if (startTime == cancelledDate)
+            DateTime startTime;
+            if (!askStartTime(out startTime))
             {
                 return;
             }
