@@ -770,6 +770,8 @@ public class fileIO
         int totalLines = 0;
         int progressBarValue = 0;
 
+        // A parse that failed part way (a line that is not base64, say) left its writer open on the storage file.
+        temporaryStorageFileWriter?.Close();
         temporaryStorageFileWriter = new StreamWriter(temporaryStorageFileName_Disk);
         columnNodeList = new List<columnNode>();
         beyondHeader = false;
@@ -1473,10 +1475,10 @@ public class fileIO
                                         }
                                         else
                                         {
-                                            sigDigits = Int32.MinValue;
                                             if (id >= 0 && id < columnNodeList.Count)
                                             {
                                                 tempColumnNode = columnNodeList[id];
+                                                sigDigits = tempColumnNode.significantDigits;
                                                 tempColumnNode.totalDataPoints = tempColumnNode.totalDataPoints + 1;
                                                 tempData = tempData + "[" + tempColumnNode.ID + "]" + token;
                                                 tempSigDig = token.SkipWhile(c => c != decimalSeparator).Skip(1).Count();
@@ -1568,10 +1570,10 @@ public class fileIO
                         }
                         else
                         {
-                            sigDigits = Int32.MinValue;
                             if (id >= 0 && id < columnNodeList.Count)
                             {
                                 tempColumnNode = columnNodeList[id];
+                                sigDigits = tempColumnNode.significantDigits;
                                 tempColumnNode.totalDataPoints = tempColumnNode.totalDataPoints + 1;
                                 tempData = tempData + "[" + tempColumnNode.ID + "]" + token;
                                 tempSigDig = token.SkipWhile(c => c != decimalSeparator).Skip(1).Count();
@@ -1753,6 +1755,8 @@ public class fileIO
                         step++;
 
                         parsedEntity = parseDiskStorageEntry(lineEntry);
+                        // The storage file keeps the columns in the order they were read; a swap changes only the list.
+                        parsedEntity = parsedEntity.OrderBy(entry => searchColumnListID(entry.ID)).ToList();
 
                         for (int step0 = 0; step0 < parsedEntity.Count; step0++)
                         {
@@ -1771,11 +1775,11 @@ public class fileIO
 
                                 if (!DateTime.TryParse(parsedEntity[step0].data, out tempA) || Double.TryParse(parsedEntity[step0].data, out tempD))
                                 {
-                                    row = row + String.Format(formatter, parsedEntity[index].data);
+                                    row = row + String.Format(formatter, parsedEntity[step0].data);
                                 }
                                 else
                                 {
-                                    row = row + parsedEntity[index].data;
+                                    row = row + parsedEntity[step0].data;
                                 }
                                 if (step0 < parsedEntity.Count - 1)
                                 {
@@ -1866,6 +1870,8 @@ public class fileIO
                         step++;
 
                         parsedEntity = parseDiskStorageEntry(lineEntry);
+                        // The storage file keeps the columns in the order they were read; a swap changes only the list.
+                        parsedEntity = parsedEntity.OrderBy(entry => searchColumnListID(entry.ID)).ToList();
 
                         for (int step0 = 0; step0 < parsedEntity.Count; step0++)
                         {
@@ -1884,11 +1890,11 @@ public class fileIO
 
                                 if (!DateTime.TryParse(parsedEntity[step0].data, out tempA) || Double.TryParse(parsedEntity[step0].data, out tempD))
                                 {
-                                    row = row + String.Format(formatter, parsedEntity[index].data);
+                                    row = row + String.Format(formatter, parsedEntity[step0].data);
                                 }
                                 else
                                 {
-                                    row = row + parsedEntity[index].data;
+                                    row = row + parsedEntity[step0].data;
                                 }
                                 returnValue = Convert.ToInt16(Math.Ceiling(Convert.ToDouble(tempColumnNode.longestWordLength) / tabLength));
                                 returnValue = Convert.ToInt16(Math.Ceiling(((Convert.ToDouble(returnValue) * tabLength) - (Convert.ToDouble(parsedEntity[step0].data.Length))) / tabLength)) + 1;
@@ -1987,6 +1993,8 @@ public class fileIO
                         step++;
 
                         parsedEntity = parseDiskStorageEntry(lineEntry);
+                        // The storage file keeps the columns in the order they were read; a swap changes only the list.
+                        parsedEntity = parsedEntity.OrderBy(entry => searchColumnListID(entry.ID)).ToList();
 
                         for (int step0 = 0; step0 < parsedEntity.Count; step0++)
                         {
@@ -2005,11 +2013,11 @@ public class fileIO
 
                                 if (!DateTime.TryParse(parsedEntity[step0].data, out tempA) || Double.TryParse(parsedEntity[step0].data, out tempD))
                                 {
-                                    row = row + String.Format(formatter, parsedEntity[index].data);
+                                    row = row + String.Format(formatter, parsedEntity[step0].data);
                                 }
                                 else
                                 {
-                                    row = row + parsedEntity[index].data;
+                                    row = row + parsedEntity[step0].data;
                                 }
                                 if (step0 < parsedEntity.Count - 1)
                                 {

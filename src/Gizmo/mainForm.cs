@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -489,18 +490,28 @@ namespace Gizmo
 
 
         /// <summary>
-        ///     The column list: a row a column of the open file, in the order of fileIO.columnNodeList.
+        ///     The column list: a row a column of the open file, in the order of fileIO.columnNodeList. A command that
+        ///     leaves the number of columns as it was leaves the same rows selected.
         /// </summary>
         #region column list
 
         private void refreshColumnList()
         {
+            List<int> selectedIndices = new List<int>();
+            if (columnListView.Items.Count == myFileIO.columnNodeList.Count)
+            {
+                selectedIndices.AddRange(columnListView.SelectedIndices.Cast<int>());
+            }
             columnListView.BeginUpdate();
             columnListView.Items.Clear();
             foreach (fileIO.columnNode column in myFileIO.columnNodeList)
             {
                 columnListView.Items.Add(new ListViewItem(new[] { column.columnName, column.units,
                                                                   Convert.ToString(column.totalDataPoints) }));
+            }
+            foreach (int index in selectedIndices)
+            {
+                columnListView.Items[index].Selected = true;
             }
             columnListView.EndUpdate();
         }
@@ -575,6 +586,8 @@ namespace Gizmo
                 myFileIO.columnNodeList = columns;
             }
 
+            // A new file starts with no column selected.
+            columnListView.SelectedIndices.Clear();
             refreshColumnList();
             if (columns.Count == 0)
             {
@@ -592,7 +605,9 @@ namespace Gizmo
 
         private bool askStartTime(out DateTime startTime)
         {
-            startTime = new dateTimeForm(this).showForm(DateTime.Now, this);
+            // The pickers show whole seconds, so the dialog starts from a whole second.
+            DateTime now = DateTime.Now;
+            startTime = new dateTimeForm(this).showForm(now.AddTicks(-(now.Ticks % TimeSpan.TicksPerSecond)), this);
             return startTime != cancelledDate;
         }
 
@@ -929,12 +944,21 @@ namespace Gizmo
 
 
         /// <summary>
-        ///     Closing the main window removes the working copy of the data.
+        ///     Closing the main window closes the tool windows and the communication window, so each saves its place,
+        ///     and removes the working copy of the data.
         /// </summary>
         #region mainForm_FormClosing
 
         private void mainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            foreach (Form openForm in new Form[] { aboutFormInstance, adjusterFormInstance, filterFormInstance, settingsFormInstance,
+                                                   timeFormatConverterFormInstance, unitConverterFormInstance, communicationsFormInstance })
+            {
+                if (openForm != null && !openForm.IsDisposed)
+                {
+                    openForm.Close();
+                }
+            }
             myFileIO.cleanUp();
         }
 

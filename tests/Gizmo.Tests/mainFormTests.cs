@@ -87,6 +87,23 @@ namespace Gizmo.Tests
         }
 
         [Fact]
+        public void aFailedEncodedOpenLeavesTheNextOpenWorking()
+        {
+            string fileName = writeCsv();
+            withMainForm(main =>
+            {
+                using (dialogWatcher watcher = new dialogWatcher())
+                {
+                    openFile(main, fileName, 3);
+                    openFile(main, fileName);
+
+                    Assert.Equal(new[] { "Error: " + languageResource.str_fileOpenErrorMessage }, watcher.messages);
+                    Assert.Equal(new[] { "Time", "Pressure", "Temperature" }, columnRows(main).Select(row => row[0]));
+                }
+            });
+        }
+
+        [Fact]
         public void manualOpenTakesTheLayoutFromTheMainWindow()
         {
             string fileName = writeFile("well.dat", "Job 7", "Time (hr),Pressure (psi)", "0.0,100.0", "1.0,110.0");
@@ -151,6 +168,26 @@ namespace Gizmo.Tests
                 selectColumns(main, 1);
                 click(main, "deleteColumnsBtn");
                 Assert.Equal(new[] { "BHP" }, columnRows(main).Select(row => row[0]));
+            });
+        }
+
+        [Fact]
+        public void twoSwapsSaveEachValueUnderItsName()
+        {
+            string fileName = writeFile("well.csv", "Time,Pressure,Temperature", "(hr),(psi),(C)", "0.5,1500.1,60.1");
+            withMainForm(main =>
+            {
+                openFile(main, fileName);
+                selectColumns(main, 0, 1);
+                click(main, "swapColumnsBtn");
+                selectColumns(main, 1, 2);
+                click(main, "swapColumnsBtn");
+                call(main, "saveFile", Path.Combine(folder, "a.rec"), 3);
+                call(main, "saveFile", Path.Combine(folder, "a.mlt"), 4);
+
+                Assert.Equal(new[] { "Pressure,Temperature,Time", "(psi),(C),(hr)", "1500.1,60.1,0.5" }, savedCsv(main));
+                Assert.Equal("1500.1\t\t60.1\t\t\t0.5", File.ReadAllLines(Path.Combine(folder, "a.rec"))[2]);
+                Assert.Equal("1500.1 60.1 0.5", File.ReadAllLines(Path.Combine(folder, "a.mlt"))[2]);
             });
         }
 

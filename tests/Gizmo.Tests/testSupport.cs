@@ -194,7 +194,9 @@ namespace Gizmo.Tests
                 {
                     if (startDate.HasValue)
                     {
-                        ((dateTimeForm) form).startDateDateTimePicker.Value = startDate.Value;
+                        // As a user types it: the pickers show no fraction of a second, so that part stays as it was.
+                        DateTimePicker picker = ((dateTimeForm) form).startDateDateTimePicker;
+                        picker.Value = startDate.Value.AddTicks(picker.Value.Ticks % TimeSpan.TicksPerSecond);
                     }
                     pressButton(form, startDate.HasValue ? "okBtn" : "cancelBtn");
                 }

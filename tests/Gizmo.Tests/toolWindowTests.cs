@@ -67,6 +67,22 @@ namespace Gizmo.Tests
         }
 
         [Fact]
+        public void conversionKeepsTheMostDecimalsOfTheColumn()
+        {
+            string fileName = writeFile("mixed.csv", "Time,Pressure", "(hr),(psi)", "0.0,14.70", "1.0,100.5", "2.0,250");
+            withMainForm(main =>
+            {
+                openFile(main, fileName);
+                unitConverterForm converter = toolWindow<unitConverterForm>(main, "unitConverterBtn", "unitConverterFormInstance");
+                selectColumns(main, 1);
+                field<ListBox>(converter, "outputUnitslistBox").SelectedIndex = 1;
+                click(converter, "convertBtn");
+
+                Assert.Equal(new[] { "0.0,101.35", "1.0,692.92", "2.0,1723.69" }, savedCsv(main).Skip(2));
+            });
+        }
+
+        [Fact]
         public void unitConversionStopsAtATextValueAndKeepsTheData()
         {
             string fileName = writeFile("text.csv", "Time,Pressure", "(hr),(psi)", "0.0,100.0", "1.0,n/a", "2.0,120.0");
@@ -122,13 +138,13 @@ namespace Gizmo.Tests
                     field<ListBox>(adjuster, "operatorslistBox").SelectedIndex = 2;
                     field<NumericUpDown>(adjuster, "valueEdit").Value = 2;
                     click(adjuster, "adjustBtn");
-                    selectColumns(main, 1);
+                    click(adjuster, "adjustBtn");
                     field<ListBox>(adjuster, "operatorslistBox").SelectedIndex = 3;
                     field<NumericUpDown>(adjuster, "valueEdit").Value = 0;
                     click(adjuster, "adjustBtn");
 
                     Assert.Equal(new[] { "Error: " + languageResource.str_DivideByZeroError }, watcher.messages);
-                    Assert.Equal(new[] { "0.0,200.0,20.0", "1.0,220.0,21.0", "2.0,240.0,22.0", "3.0,260.0,23.0" },
+                    Assert.Equal(new[] { "0.0,400.0,20.0", "1.0,440.0,21.0", "2.0,480.0,22.0", "3.0,520.0,23.0" },
                                  savedCsv(main).Skip(4));
                 }
             });
@@ -318,6 +334,26 @@ namespace Gizmo.Tests
                 Assert.Equal(new Point(123, 45), adjuster.Location);
                 Assert.Same(adjuster, toolWindow<adjusterForm>(main, "adjusterBtn", "adjusterFormInstance"));
             });
+        }
+
+        [Fact]
+        public void windowsLeftOpenKeepTheirPlaceWhenTheMainWindowCloses()
+        {
+            Settings.Default.settings_enableCommunicationWindow = true;
+            withMainForm(main =>
+            {
+                toolWindow<adjusterForm>(main, "adjusterBtn", "adjusterFormInstance").Location = new Point(123, 45);
+                field<communicationsForm>(main, "communicationsFormInstance").Bounds = new Rectangle(67, 89, 345, 321);
+            });
+            Settings.Default.Reload();
+
+            Assert.Equal(new[] { 123, 45, 67, 89, 345, 321 }, new[]
+            {
+                Settings.Default.settings_adjusterFormLeft, Settings.Default.settings_adjusterFormTop,
+                Settings.Default.settings_communicationWindowFormLeft, Settings.Default.settings_communicationWindowFormTop,
+                Settings.Default.settings_communicationsWindowFormWidth, Settings.Default.settings_communicationsWindowFormHeight
+            });
+            Assert.True(Settings.Default.settings_enableCommunicationWindow);
         }
 
         [Fact]
