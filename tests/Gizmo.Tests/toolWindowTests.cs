@@ -37,7 +37,9 @@ namespace Gizmo.Tests
         [Fact]
         public void unitConverterConvertsTheSelectedColumn()
         {
-            string fileName = writeCsv();
+            // The pressures have one, two and no decimals: the column keeps the most.
+            string fileName = writeFile("well.csv", "Well: Test 1", "Operator: Example", "Time,Pressure,Temperature",
+                                        "(hr),(psi),(C)", "0.0,14.70,20.0", "1.0,100.5,21.0", "2.0,250,22.0", "3.0,130.0,23.0");
             withMainForm(main =>
             {
                 openFile(main, fileName);
@@ -62,23 +64,7 @@ namespace Gizmo.Tests
 
                 Assert.Equal(new[] { "Well: Test 1", "Operator: Example", "Time,Pressure,Temperature",
                                      "(" + languageResource.str_Minutes + "),(" + languageResource.str_kPa + "),(" + languageResource.str_Fahrenheit + ")",
-                                     "0.0,689.5,68.0", "60.0,758.4,69.8", "120.0,827.4,71.6", "180.0,896.3,73.4" }, savedCsv(main));
-            });
-        }
-
-        [Fact]
-        public void conversionKeepsTheMostDecimalsOfTheColumn()
-        {
-            string fileName = writeFile("mixed.csv", "Time,Pressure", "(hr),(psi)", "0.0,14.70", "1.0,100.5", "2.0,250");
-            withMainForm(main =>
-            {
-                openFile(main, fileName);
-                unitConverterForm converter = toolWindow<unitConverterForm>(main, "unitConverterBtn", "unitConverterFormInstance");
-                selectColumns(main, 1);
-                field<ListBox>(converter, "outputUnitslistBox").SelectedIndex = 1;
-                click(converter, "convertBtn");
-
-                Assert.Equal(new[] { "0.0,101.35", "1.0,692.92", "2.0,1723.69" }, savedCsv(main).Skip(2));
+                                     "0.0,101.35,68.0", "60.0,692.92,69.8", "120.0,1723.69,71.6", "180.0,896.32,73.4" }, savedCsv(main));
             });
         }
 
