@@ -25,6 +25,8 @@ namespace Gizmo.Tests
         protected guiTest()
         {
             Directory.CreateDirectory(folder);
+            // Under Mono a reset before any setting is read leaves the values that an earlier run saved, so one is read first.
+            Settings.Default.settings_language.ToString();
             Settings.Default.Reset();
         }
 
