@@ -127,8 +127,8 @@ namespace Gizmo
             this.measurementListBox.Items.Add(languageResource.str_Length);
             this.measurementListBox.Items.Add(languageResource.str_Time);
 
-            // Setting SelectedIndex in code does not raise Click, so this line does not reload the
-            // unit lists; measurementCheck does that.
+            // Setting SelectedIndex raises SelectedIndexChanged, so this line also reloads the unit
+            // lists.
             this.measurementListBox.SelectedIndex = 0;
         }
 
@@ -355,10 +355,10 @@ namespace Gizmo
 
         #endregion Private Methods
 
-        private void measurementListBox_Click(object sender, EventArgs e)
+        private void measurementListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Every click reloads both unit lists, which also resets their selections to the first
-            // unit.
+            // Every change of measurement, by mouse or keys, reloads both unit lists, which also
+            // resets their selections to the first unit.
             this.measurementCheck();
         }
 
@@ -450,7 +450,7 @@ namespace Gizmo
             this.measurementListBox.Name = "measurementListBox";
             this.measurementListBox.Size = new System.Drawing.Size(120, 160);
             this.measurementListBox.TabIndex = 143;
-            this.measurementListBox.Click += new System.EventHandler(this.measurementListBox_Click);
+            this.measurementListBox.SelectedIndexChanged += new System.EventHandler(this.measurementListBox_SelectedIndexChanged);
             // 
             // measurementLbl
             // 

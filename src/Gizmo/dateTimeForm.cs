@@ -46,10 +46,12 @@ namespace Gizmo
 
         /// <summary>
         /// Each call builds a fresh dialog and blocks until it closes. The result is read from the
-        /// static field that the new instance's OK or Cancel handler set.
+        /// static field that the new instance's OK handler set; it stays the cancel date when the
+        /// dialog closes any other way.
         /// </summary>
         public DateTime showForm(DateTime startTime, mainForm gizmoFormInstance)
         {
+            dateTime_id = new DateTime(1899, 12, 30, 0, 0, 0);
             newDateTimeForm = new dateTimeForm(gizmoFormInstance);
             newDateTimeForm.startDateDateTimePicker.Value = startTime;
             newDateTimeForm.startTimeDateTimePicker.Value = startTime;

@@ -184,9 +184,9 @@ namespace Gizmo
         {
             // The saved position is ignored when the window would start entirely left of, above,
             // or beyond the virtual screen, for example after a monitor was removed. In that case
-            // the form falls back to the top-left corner. A negative Left is still accepted while
-            // any part of the window remains on screen.
-            if ((Gizmo.Properties.Settings.Default.settings_timeFormatConverterFormLeft + Width < 0) || (Gizmo.Properties.Settings.Default.settings_timeFormatConverterFormTop < 0) || (Gizmo.Properties.Settings.Default.settings_timeFormatConverterFormLeft >= SystemInformation.VirtualScreen.Width) || (Gizmo.Properties.Settings.Default.settings_timeFormatConverterFormTop >= SystemInformation.VirtualScreen.Height))
+            // the form falls back to the top-left corner of the primary screen. A Left left of the
+            // virtual screen is still accepted while any part of the window remains on it.
+            if ((Gizmo.Properties.Settings.Default.settings_timeFormatConverterFormLeft + Width < SystemInformation.VirtualScreen.Left) || (Gizmo.Properties.Settings.Default.settings_timeFormatConverterFormTop < SystemInformation.VirtualScreen.Top) || (Gizmo.Properties.Settings.Default.settings_timeFormatConverterFormLeft >= SystemInformation.VirtualScreen.Right) || (Gizmo.Properties.Settings.Default.settings_timeFormatConverterFormTop >= SystemInformation.VirtualScreen.Bottom))
             {
                 Left = 0;
                 Top = 0;
@@ -201,7 +201,7 @@ namespace Gizmo
         {
             // The same bounds are applied when saving, so an off-screen position is never
             // persisted. It is stored as 0,0 instead.
-            if ((Left + Width < 0) || (Top < 0) || (Left >= SystemInformation.VirtualScreen.Width) || (Top >= SystemInformation.VirtualScreen.Height))
+            if ((Left + Width < SystemInformation.VirtualScreen.Left) || (Top < SystemInformation.VirtualScreen.Top) || (Left >= SystemInformation.VirtualScreen.Right) || (Top >= SystemInformation.VirtualScreen.Bottom))
             {
                 Gizmo.Properties.Settings.Default.settings_timeFormatConverterFormLeft = 0;
                 Gizmo.Properties.Settings.Default.settings_timeFormatConverterFormTop = 0;

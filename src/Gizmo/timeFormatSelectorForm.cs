@@ -188,11 +188,15 @@ namespace Gizmo
             // read back from the settings file
             try
             {
-                // A stored index of -1 is accepted and leaves no item selected, which
-                // assembleDateTimeFormat treats as typed text.
+                // A stored index of -1 is accepted and leaves no item selected; the text typed then
+                // is put back, which assembleDateTimeFormat treats as typed text.
                 dateFormatComboBox.SelectedIndex = Gizmo.Properties.Settings.Default.settings_dateFormatSelectIndex;
+                if (dateFormatComboBox.SelectedIndex == -1)
+                {
+                    dateFormatComboBox.Text = Gizmo.Properties.Settings.Default.settings_dateFormatText;
+                }
             }
-            catch (IndexOutOfRangeException)
+            catch (ArgumentOutOfRangeException)
             {
                 dateFormatComboBox.SelectedIndex = 0; // set to default
             }
@@ -201,8 +205,12 @@ namespace Gizmo
             try
             {
                 timeFormatComboBox.SelectedIndex = Gizmo.Properties.Settings.Default.settings_timeFormatSelectIndex;
+                if (timeFormatComboBox.SelectedIndex == -1)
+                {
+                    timeFormatComboBox.Text = Gizmo.Properties.Settings.Default.settings_timeFormatText;
+                }
             }
-            catch (IndexOutOfRangeException)
+            catch (ArgumentOutOfRangeException)
             {
                 timeFormatComboBox.SelectedIndex = 0; // set to default
             }
@@ -216,9 +224,11 @@ namespace Gizmo
         {
             // parse all settings to the settings file, save for use in a new run
             Gizmo.Properties.Settings.Default.settings_dateFormatSelectIndex = dateFormatComboBox.SelectedIndex;
-            // Only indexes are stored, not format strings, so a saved choice is read back through
-            // the item order set in initialize.
+            // A chosen item is read back through the item order set in initialize; the box texts
+            // are stored as well for a format that was typed.
             Gizmo.Properties.Settings.Default.settings_timeFormatSelectIndex = timeFormatComboBox.SelectedIndex;
+            Gizmo.Properties.Settings.Default.settings_dateFormatText = dateFormatComboBox.Text;
+            Gizmo.Properties.Settings.Default.settings_timeFormatText = timeFormatComboBox.Text;
 
             // save the settings
             Gizmo.Properties.Settings.Default.Save();
@@ -423,10 +433,8 @@ namespace Gizmo
         {
             // showForm returns this null after Cancel. Escape also reaches this handler, because
             // cancelBtn is the form's CancelButton.
+            // The choices are not saved, so the next run starts from the last confirmed ones.
             dateFormat_id = null;
-
-            // parse all settings to the settings file, save for use in a new run
-            this.saveSettings();
 
             // close this window
             this.BeginInvoke(new Action(newTimeFormatSelectorForm.Close));

@@ -248,6 +248,35 @@ namespace Gizmo.Tests
         }
 
         [Fact]
+        public void theDateFormatComesBackAsLastConfirmed()
+        {
+            string fileName = writeCsv();
+            // An index from a longer list of formats falls back to the first.
+            Settings.Default.settings_dateFormatSelectIndex = 99;
+            withMainForm(main =>
+            {
+                using (dialogWatcher watcher = new dialogWatcher { startDate = new DateTime(2026, 1, 1), dateFormatText = "yyyyMMdd" })
+                {
+                    openFile(main, fileName);
+                    selectColumns(main, 0);
+                    click(main, "elapsedToRealBtn");
+                    click(main, "realToElapsedBtn");
+
+                    watcher.dateFormatText = null;
+                    watcher.dateFormatIndex = 4;
+                    watcher.cancelFormat = true;
+                    click(main, "elapsedToRealBtn");
+
+                    watcher.dateFormatIndex = -1;
+                    watcher.cancelFormat = false;
+                    click(main, "elapsedToRealBtn");
+                    Assert.Equal(new[] { "20260101 00:00:00", "20260101 01:00:00" }, savedCsv(main).Skip(4).Take(2).Select(line => line.Split(',')[0]));
+                    Assert.Empty(watcher.messages);
+                }
+            });
+        }
+
+        [Fact]
         public void timeConversionsStopWhenCancelledOrOnAText()
         {
             string fileName = writeCsv();
@@ -259,11 +288,17 @@ namespace Gizmo.Tests
                     selectColumns(main, 0);
                     click(main, "realToElapsedBtn");
                     watcher.startDate = new DateTime(2026, 1, 1);
-                    watcher.dateFormatIndex = -2;
+                    watcher.cancelFormat = true;
                     click(main, "elapsedToRealBtn");
                     Assert.Empty(watcher.messages);
 
-                    watcher.dateFormatIndex = 0;
+                    // Closed by its close box, the Job Start Date window cancels too, whatever an earlier OK gave.
+                    watcher.cancelFormat = false;
+                    watcher.closeBox = true;
+                    click(main, "realToElapsedBtn");
+                    Assert.Empty(watcher.messages);
+
+                    watcher.closeBox = false;
                     click(main, "realToElapsedBtn");
 
                     Assert.Equal(new[] { "Error: " + languageResource.str_IncompatibleTimeFormat + ": \"0.0\"" }, watcher.messages);

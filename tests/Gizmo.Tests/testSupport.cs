@@ -160,15 +160,19 @@ namespace Gizmo.Tests
 
     /// <summary>
     ///     Answers the modal windows that open while it runs: message boxes are noted and closed, file dialogs are
-    ///     noted and cancelled, the Job Start Date window gets startDate (null cancels), the Select Date Format window
-    ///     gets the two indexes (a date index of -2 cancels).
+    ///     noted and cancelled, the Job Start Date window gets startDate (null cancels, closeBox closes it), the Select
+    ///     Date Format window gets the typed dateFormatText or else the two indexes (a date index of -1 changes nothing),
+    ///     then OK or, with cancelFormat, Cancel.
     /// </summary>
     public sealed class dialogWatcher : IDisposable
     {
         public readonly List<string> messages = new List<string>();
         public DateTime? startDate;
+        public bool closeBox;
         public int dateFormatIndex;
         public int timeFormatIndex;
+        public string dateFormatText;
+        public bool cancelFormat;
 
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         private readonly HashSet<Form> answered = new HashSet<Form>();
@@ -200,16 +204,30 @@ namespace Gizmo.Tests
                         DateTimePicker picker = ((dateTimeForm) form).startDateDateTimePicker;
                         picker.Value = startDate.Value.AddTicks(picker.Value.Ticks % TimeSpan.TicksPerSecond);
                     }
-                    pressButton(form, startDate.HasValue ? "okBtn" : "cancelBtn");
+                    if (closeBox)
+                    {
+                        form.Close();
+                    }
+                    else
+                    {
+                        pressButton(form, startDate.HasValue ? "okBtn" : "cancelBtn");
+                    }
                 }
                 else if (form is timeFormatSelectorForm)
                 {
-                    if (dateFormatIndex >= 0)
+                    ComboBox dateBox = fieldOf<ComboBox>(form, "dateFormatComboBox");
+                    if (dateFormatText != null)
                     {
-                        fieldOf<ComboBox>(form, "dateFormatComboBox").SelectedIndex = dateFormatIndex;
+                        // As a user types it: no item stays selected.
+                        dateBox.SelectedIndex = -1;
+                        dateBox.Text = dateFormatText;
+                    }
+                    else if (dateFormatIndex >= 0)
+                    {
+                        dateBox.SelectedIndex = dateFormatIndex;
                         fieldOf<ComboBox>(form, "timeFormatComboBox").SelectedIndex = timeFormatIndex;
                     }
-                    pressButton(form, dateFormatIndex >= 0 ? "okBtn" : "cancelBtn");
+                    pressButton(form, cancelFormat ? "cancelBtn" : "okBtn");
                 }
                 else if (form.GetType().Namespace == "System.Windows.Forms")
                 {

@@ -49,16 +49,15 @@ namespace Gizmo.Tests
                 field<ListBox>(converter, "outputUnitslistBox").SelectedIndex = 1;
                 click(converter, "convertBtn");
 
+                // The measurement is chosen as the arrow keys choose it, with no click, and the units by their names.
                 field<ListBox>(converter, "measurementListBox").SelectedIndex = 1;
-                call(converter, "measurementListBox_Click", converter, EventArgs.Empty);
-                field<ListBox>(converter, "outputUnitslistBox").SelectedIndex = 1;
+                field<ListBox>(converter, "outputUnitslistBox").SelectedItem = languageResource.str_Fahrenheit;
                 selectColumns(main, 2);
                 click(converter, "convertBtn");
 
                 field<ListBox>(converter, "measurementListBox").SelectedIndex = 3;
-                call(converter, "measurementListBox_Click", converter, EventArgs.Empty);
-                field<ListBox>(converter, "inputUnitslistBox").SelectedIndex = 2;
-                field<ListBox>(converter, "outputUnitslistBox").SelectedIndex = 1;
+                field<ListBox>(converter, "inputUnitslistBox").SelectedItem = languageResource.str_Hours;
+                field<ListBox>(converter, "outputUnitslistBox").SelectedItem = languageResource.str_Minutes;
                 selectColumns(main, 0);
                 click(converter, "convertBtn");
 

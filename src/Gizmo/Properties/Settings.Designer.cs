@@ -144,6 +144,18 @@ namespace Gizmo.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string settings_dateFormatText {
+            get {
+                return ((string)(this["settings_dateFormatText"]));
+            }
+            set {
+                this["settings_dateFormatText"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int settings_delimiterSelectIndex {
             get {
@@ -331,6 +343,18 @@ namespace Gizmo.Properties {
             }
             set {
                 this["settings_timeFormatSelectIndex"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string settings_timeFormatText {
+            get {
+                return ((string)(this["settings_timeFormatText"]));
+            }
+            set {
+                this["settings_timeFormatText"] = value;
             }
         }
         
