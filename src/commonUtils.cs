@@ -68,19 +68,18 @@ class commonUtils
     /// </summary>    
     public void timeOutSeconds(double seconds)
     {
-        long secondsElpased = 0;
+        double secondsElpased = 0;
 
         long initialTicks = System.DateTime.Now.Ticks;
 
         do
         {
             Application.DoEvents(); // non-blocking wait to prevent the software from getting messaged up
-            // Integer division truncates the elapsed time to whole seconds before it is compared
-            // with the double argument.
-            secondsElpased = ((System.DateTime.Now.Ticks - initialTicks) / TimeSpan.TicksPerSecond);
+            // The elapsed time keeps its fraction of a second, so the wait ends once the seconds asked have passed.
+            secondsElpased = ((double)(System.DateTime.Now.Ticks - initialTicks) / TimeSpan.TicksPerSecond);
 
         }
-        while (secondsElpased <= seconds);
+        while (secondsElpased < seconds);
     }
 
     /// <summary>
@@ -321,11 +320,10 @@ class commonUtils
 
         try
         {
-            // A digit run too long for an int throws OverflowException, which this catch does not
-            // handle.
+            // A digit run too long for an int throws OverflowException, which gives the error code too.
             return Convert.ToInt32(extractedSerial);
         }
-        catch (FormatException)
+        catch (Exception exception) when (exception is FormatException || exception is OverflowException)
         {
             return -9999; // error case
         }
@@ -393,12 +391,15 @@ class commonUtils
     }
 
     /// <summary>
+    /// One generator for every call: generators made within the clock's resolution would share a seed.
+    /// </summary>
+    private static readonly Random randomNumberGenerator = new Random();
+
+    /// <summary>
     /// get a random number between (less than or equal to , less than)
     /// </summary>
     public int randomNumber(int min, int max)
     {
-        Random randomNumberGenerator = new Random();
-
         // min is inclusive and max is exclusive, so randomNumber(1, 6) returns 1 to 5. A min
         // greater than max throws ArgumentOutOfRangeException.
         return randomNumberGenerator.Next(min, max);
@@ -416,6 +417,8 @@ class commonUtils
         {
             if (array1.Length == array2.Length)
             {
+                // Two empty arrays are equal; a differing value below makes it false.
+                same = true;
                 for (int i = 0; i < array1.Length; i++)
                 {
                     // NaN never equals itself, so arrays holding NaN at the same position still
@@ -447,6 +450,8 @@ class commonUtils
         {
             if (array1.Length == array2.Length)
             {
+                // Two empty arrays are equal; a differing value below makes it false.
+                same = true;
                 for (int i = 0; i < array1.Length; i++)
                 {
                     if (array1[i] == array2[i])
@@ -477,6 +482,7 @@ class commonUtils
         {
             if (arrayList1.Count == arrayList2.Count)
             {
+                same = true;
                 for (int i = 0; i < arrayList1.Count; i++)
                 {
                     // Boxed values compare by type as well as value, so a boxed int 1 does not

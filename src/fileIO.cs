@@ -115,7 +115,8 @@ public class fileIO
 
             while (diskStorageLine.Length > 0)
             {
-                if (diskStorageLine[0] != '[')
+                // A '[' with no ']' after it starts no entry, so it is part of the data.
+                if (diskStorageLine[0] != '[' || diskStorageLine.IndexOf(']') < 0)
                 {
                     data = data + diskStorageLine[0];
                     diskStorageLine = diskStorageLine.Remove(0, 1);
@@ -579,7 +580,7 @@ public class fileIO
         if (!(totalLines < readLines))
         {
             totalFileLines = 1;
-            using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
+            using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 int i = 0;
                 string line = "";
@@ -1084,7 +1085,7 @@ public class fileIO
                         {
                             if (step < columnNodeList.Count)
                             {
-                                currentSigDig = Int32.MinValue;
+                                currentSigDig = columnNodeList[step].significantDigits;
                                 tempColumnNode = columnNodeList[step];
 
                                 try
@@ -1360,7 +1361,7 @@ public class fileIO
                     {
                         if (step < columnNodeList.Count)
                         {
-                            currentSigDig = Int32.MinValue;
+                            currentSigDig = columnNodeList[step].significantDigits;
                             tempColumnNode = columnNodeList[step];
 
                             try
@@ -1707,7 +1708,7 @@ public class fileIO
         return id;
     }
 
-    public void writeFileGeneral(string filename, string delimiter)
+    public bool writeFileGeneral(string filename, string delimiter)
     {
         string lineEntry = "";
         string row = "";
@@ -1800,7 +1801,12 @@ public class fileIO
                 }
             }
         }
-        catch { }
+        catch (Exception exception)
+        {
+            setMessageBoxMessageText(Gizmo.languageResource.str_Error_Saving_File + ": " + exception.Message, 0);
+            return false;
+        }
+        return true;
     }
 
     private string createDelimiter(string delimiter, int multiplier)
@@ -1813,7 +1819,7 @@ public class fileIO
         return temp;
     }
 
-    public void writeFileRec(string filename)
+    public bool writeFileRec(string filename)
     {
         string lineEntry = "";
         string row = "";
@@ -1918,10 +1924,15 @@ public class fileIO
                 }
             }
         }
-        catch { }
+        catch (Exception exception)
+        {
+            setMessageBoxMessageText(Gizmo.languageResource.str_Error_Saving_File + ": " + exception.Message, 0);
+            return false;
+        }
+        return true;
     }
 
-    public void writeFileMLT(string filename)
+    public bool writeFileMLT(string filename)
     {
         string lineEntry = "";
         string row = "";
@@ -1959,7 +1970,7 @@ public class fileIO
                                 tempUnits = "(" + tempColumnNode.units.Replace(' ', '_');
                             }
                         }
-                        if (tempUnits[tempUnits.Length - 1] != ')')
+                        if (tempUnits.Length > 0 && tempUnits[tempUnits.Length - 1] != ')')
                         {
                             tempUnits = tempUnits + ")";
                         }
@@ -1976,7 +1987,7 @@ public class fileIO
                                 tempUnits = "(" + tempColumnNode.units.Replace(' ', '_');
                             }
                         }
-                        if (tempUnits[tempUnits.Length - 1] != ')')
+                        if (tempUnits.Length > 0 && tempUnits[tempUnits.Length - 1] != ')')
                         {
                             tempUnits = tempUnits + ")";
                         }
@@ -2038,10 +2049,15 @@ public class fileIO
                 }
             }
         }
-        catch { }
+        catch (Exception exception)
+        {
+            setMessageBoxMessageText(Gizmo.languageResource.str_Error_Saving_File + ": " + exception.Message, 0);
+            return false;
+        }
+        return true;
     }
 
-    public void writeFileDepth(string filename, DateTime startTime)
+    public bool writeFileDepth(string filename, DateTime startTime)
     {
         string lineEntry = "";
         string row = "";
@@ -2067,13 +2083,18 @@ public class fileIO
                 if (columnNodeList.Count >= 2)
                 {
                     timeIndex = this.search(Gizmo.languageResource.str_Time);
+                    if (timeIndex < 0)
+                    {
+                        setMessageBoxMessageText("Cannot Locate Time Column", 0);
+                        return false;
+                    }
                     tempColumnNode = columnNodeList[timeIndex];
                     depthIndex = this.search(Gizmo.languageResource.str_Depth);
                     if (depthIndex < 0)
                     {
                         setMessageBoxMessageText("Cannot Locate Depth Column", 0);
                         consistentDataStream = false;
-                        return;
+                        return false;
                     }
                     tempColumnNode2 = columnNodeList[depthIndex];
                     if (tempColumnNode.units.ToLower().Contains(Gizmo.languageResource.str_Hours.ToLower()) || tempColumnNode.units.ToLower() == "hr")
@@ -2134,12 +2155,12 @@ public class fileIO
                                     }
                                     catch (ArgumentOutOfRangeException)
                                     {
-                                        return;
+                                        return false;
                                     }
                                     catch (FormatException)
                                     {
                                         setMessageBoxMessageText(Gizmo.languageResource.str_IncompatibleTimeFormat + ": \"" + curTime + "\"" + Convert.ToChar(13) + Convert.ToChar(13) + Gizmo.languageResource.str_DepthFileTimeWarningMessage, 0);
-                                        return;
+                                        return false;
                                     }
                                 }
                                 row = String.Format("{0:F6}", time) + "            " + String.Format("{0:F4}", depth);
@@ -2154,7 +2175,12 @@ public class fileIO
                 }
             }
         }
-        catch { }
+        catch (Exception exception)
+        {
+            setMessageBoxMessageText(Gizmo.languageResource.str_Error_Saving_File + ": " + exception.Message, 0);
+            return false;
+        }
+        return consistentDataStream;
     }
 
     public bool convertRealToElapsedHours(int index, DateTime startTime, string dateTimeFormat, ref string currentValue)

@@ -621,19 +621,21 @@ namespace Gizmo
 
         private void saveFile(string fileName, int fileTypeIndex)
         {
+            // A writer that fails says why itself and answers false.
+            bool saved = false;
             switch (fileTypeIndex)
             {
                 case 1:
-                    myFileIO.writeFileGeneral(fileName, ",");
+                    saved = myFileIO.writeFileGeneral(fileName, ",");
                     break;
                 case 2:
-                    myFileIO.writeFileGeneral(fileName, "\t");
+                    saved = myFileIO.writeFileGeneral(fileName, "\t");
                     break;
                 case 3:
-                    myFileIO.writeFileRec(fileName);
+                    saved = myFileIO.writeFileRec(fileName);
                     break;
                 case 4:
-                    myFileIO.writeFileMLT(fileName);
+                    saved = myFileIO.writeFileMLT(fileName);
                     break;
                 case 5:
                     DateTime startTime;
@@ -641,8 +643,12 @@ namespace Gizmo
                     {
                         return;
                     }
-                    myFileIO.writeFileDepth(fileName, startTime);
+                    saved = myFileIO.writeFileDepth(fileName, startTime);
                     break;
+            }
+            if (!saved)
+            {
+                return;
             }
 
             Settings.Default.settings_currentDirectory = Path.GetDirectoryName(fileName);

@@ -85,6 +85,14 @@ namespace Gizmo.Tests
         }
 
         [Fact]
+        public void timeOutSecondsWaitsTheSecondsAsked()
+        {
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+            utils.timeOutSeconds(1);
+            Assert.InRange(watch.Elapsed.TotalSeconds, 1.0, 1.5);
+        }
+
+        [Fact]
         public void compareArraysNeedsEqualLengthsAndValues()
         {
             Assert.True(utils.compareArrays(new[] { 1.0, 2.0 }, new[] { 1.0, 2.0 }));

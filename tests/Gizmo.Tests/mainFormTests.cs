@@ -19,7 +19,13 @@ namespace Gizmo.Tests
             string fileName = writeCsv();
             withMainForm(main =>
             {
-                openFile(main, fileName);
+                // Another program reads the file at the same time.
+                using (dialogWatcher watcher = new dialogWatcher())
+                using (new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    openFile(main, fileName);
+                    Assert.Empty(watcher.messages);
+                }
 
                 Assert.Equal(new[]
                 {
@@ -63,13 +69,17 @@ namespace Gizmo.Tests
         {
             string fileName = writeFile("well.las", "~VERSION INFORMATION", " VERS.   2.0 : LOG ASCII STANDARD",
                                         "~WELL INFORMATION", " WELL.   TEST-1 : WELL NAME", "~CURVE INFORMATION",
-                                        " DEPT.M      : 1 DEPTH", " PRES.PSI    : 2 PRESSURE", "~A", "100.0 1000.0",
-                                        "101.0 1001.0");
+                                        " DEPT.M      : 1 DEPTH", " PRES.PSI    : 2 PRESSURE", "~A", "100.0 1000.25",
+                                        "101.0 1001.5");
             withMainForm(main =>
             {
                 openFile(main, fileName, 2);
 
                 Assert.Equal(new[] { new[] { "DEPTH", "M", "2" }, new[] { "PRESSURE", "PSI", "2" } }, columnRows(main));
+                // A column keeps the most decimals of any of its values.
+                selectColumns(main, 1);
+                main.adjustValues(new adjusterSelection(0, 1));
+                Assert.Equal(new[] { "1001.25", "1002.50" }, savedCsv(main).Skip(3).Select(line => line.Split(',')[1]));
             });
         }
 
@@ -106,7 +116,7 @@ namespace Gizmo.Tests
         [Fact]
         public void manualOpenTakesTheLayoutFromTheMainWindow()
         {
-            string fileName = writeFile("well.dat", "Job 7", "Time (hr),Pressure (psi)", "0.0,100.0", "1.0,110.0");
+            string fileName = writeFile("well.dat", "Job 7", "Time (hr),Pressure (psi)", "0.0,100.25", "1.0,110.5");
             Settings.Default.settings_delimiterSelectIndex = 2;
             withMainForm(main =>
             {
@@ -118,6 +128,9 @@ namespace Gizmo.Tests
                 openFile(main, fileName);
 
                 Assert.Equal(new[] { new[] { "Time", "hr", "2" }, new[] { "Pressure", "psi", "2" } }, columnRows(main));
+                selectColumns(main, 1);
+                main.adjustValues(new adjusterSelection(0, 1));
+                Assert.Equal(new[] { "0.0,101.25", "1.0,111.50" }, savedCsv(main).Skip(3));
             });
         }
 
@@ -314,7 +327,7 @@ namespace Gizmo.Tests
             string fileName = writeFile("depth.csv", "Time,Depth", "(Hours),(m)", "0.5,100.25", "1.5,101.75");
             withMainForm(main =>
             {
-                using (new dialogWatcher { startDate = new DateTime(2026, 3, 4, 5, 6, 7) })
+                using (dialogWatcher watcher = new dialogWatcher { startDate = new DateTime(2026, 3, 4, 5, 6, 7) })
                 {
                     openFile(main, fileName);
                     string[] names = { "a.txt", "a.rec", "a.mlt", "a.dep" };
@@ -334,6 +347,20 @@ namespace Gizmo.Tests
                                          "0.500000            100.2500", "1.500000            101.7500" },
                                  File.ReadAllLines(Path.Combine(folder, "a.dep")));
                     Assert.Equal(languageResource.str_SavingFileComplete, field<ToolStripStatusLabel>(main, "statusLabel").Text);
+
+                    // A note with a bracket that nothing closes, renamed to have no units.
+                    openFile(main, writeFile("notes.csv", "Time,Note", "(Hours),(text)", "0.5,gauge [A"));
+                    selectColumns(main, 1);
+                    field<TextBox>(main, "newNameTextBox").Text = "Note";
+                    click(main, "renameBtn");
+                    call(main, "saveFile", Path.Combine(folder, "b.mlt"), 4);
+                    Assert.Equal(new[] { "Time Note", "(Hours) ", "0.5 gauge [A" }, File.ReadAllLines(Path.Combine(folder, "b.mlt")));
+
+                    field<ToolStripStatusLabel>(main, "statusLabel").Text = "";
+                    call(main, "saveFile", Path.Combine(folder, "missing", "a.csv"), 1);
+                    Assert.Single(watcher.messages);
+                    Assert.StartsWith("Error: " + languageResource.str_Error_Saving_File + ": ", watcher.messages[0]);
+                    Assert.Equal("", field<ToolStripStatusLabel>(main, "statusLabel").Text);
                 }
             });
         }
