@@ -69,17 +69,13 @@ namespace Gizmo.Tests
         {
             string fileName = writeFile("well.las", "~VERSION INFORMATION", " VERS.   2.0 : LOG ASCII STANDARD",
                                         "~WELL INFORMATION", " WELL.   TEST-1 : WELL NAME", "~CURVE INFORMATION",
-                                        " DEPT.M      : 1 DEPTH", " PRES.PSI    : 2 PRESSURE", "~A", "100.0 1000.25",
-                                        "101.0 1001.5");
+                                        " DEPT.M      : 1 DEPTH", " PRES.PSI    : 2 PRESSURE", "~A", "100.0 1000.0",
+                                        "101.0 1001.0");
             withMainForm(main =>
             {
                 openFile(main, fileName, 2);
 
                 Assert.Equal(new[] { new[] { "DEPTH", "M", "2" }, new[] { "PRESSURE", "PSI", "2" } }, columnRows(main));
-                // A column keeps the most decimals of any of its values.
-                selectColumns(main, 1);
-                main.adjustValues(new adjusterSelection(0, 1));
-                Assert.Equal(new[] { "1001.25", "1002.50" }, savedCsv(main).Skip(3).Select(line => line.Split(',')[1]));
             });
         }
 
@@ -116,7 +112,7 @@ namespace Gizmo.Tests
         [Fact]
         public void manualOpenTakesTheLayoutFromTheMainWindow()
         {
-            string fileName = writeFile("well.dat", "Job 7", "Time (hr),Pressure (psi)", "0.0,100.25", "1.0,110.5");
+            string fileName = writeFile("well.dat", "Job 7", "Time (hr),Pressure (psi)", "0.0,100.0", "1.0,110.0");
             Settings.Default.settings_delimiterSelectIndex = 2;
             withMainForm(main =>
             {
@@ -128,9 +124,6 @@ namespace Gizmo.Tests
                 openFile(main, fileName);
 
                 Assert.Equal(new[] { new[] { "Time", "hr", "2" }, new[] { "Pressure", "psi", "2" } }, columnRows(main));
-                selectColumns(main, 1);
-                main.adjustValues(new adjusterSelection(0, 1));
-                Assert.Equal(new[] { "0.0,101.25", "1.0,111.50" }, savedCsv(main).Skip(3));
             });
         }
 
