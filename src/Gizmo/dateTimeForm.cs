@@ -41,6 +41,10 @@ namespace Gizmo
         /// called showForm.
         /// </summary>
         private static DateTime dateTime_id;
+        /// <summary>
+        /// What showForm answers when the user cancels or closes the dialog without OK.
+        /// </summary>
+        public static readonly DateTime cancelDate = new DateTime(1899, 12, 30, 0, 0, 0);
         private static dateTimeForm newDateTimeForm;
         mainForm gizmoFormInstance;
 
@@ -51,7 +55,7 @@ namespace Gizmo
         /// </summary>
         public DateTime showForm(DateTime startTime, mainForm gizmoFormInstance)
         {
-            dateTime_id = new DateTime(1899, 12, 30, 0, 0, 0);
+            dateTime_id = cancelDate;
             newDateTimeForm = new dateTimeForm(gizmoFormInstance);
             newDateTimeForm.startDateDateTimePicker.Value = startTime;
             newDateTimeForm.startTimeDateTimePicker.Value = startTime;
@@ -87,7 +91,7 @@ namespace Gizmo
         {
             // Callers compare against this fixed date to detect a cancel. Escape reaches here too,
             // through CancelButton.
-            dateTime_id = new DateTime(1899, 12, 30, 0, 0, 0);
+            dateTime_id = cancelDate;
             this.BeginInvoke(new Action(newDateTimeForm.Close), new object[] { });
         }
 

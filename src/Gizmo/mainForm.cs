@@ -27,9 +27,6 @@ namespace Gizmo
         // (settings_delimiterSelectIndex); 0 lets fileIO detect the delimiter.
         private readonly char[] delimiters = { Convert.ToChar(0), '\t', ',', ';', ' ' };
 
-        // dateTimeForm.showForm answers this date when the user cancels.
-        private readonly DateTime cancelledDate = new DateTime(1899, 12, 30, 0, 0, 0);
-
         private fileIO myFileIO;
 
         private aboutForm aboutFormInstance;
@@ -608,7 +605,7 @@ namespace Gizmo
             // The pickers show whole seconds, so the dialog starts from a whole second.
             DateTime now = DateTime.Now;
             startTime = new dateTimeForm(this).showForm(now.AddTicks(-(now.Ticks % TimeSpan.TicksPerSecond)), this);
-            return startTime != cancelledDate;
+            return startTime != dateTimeForm.cancelDate;
         }
 
         #endregion
